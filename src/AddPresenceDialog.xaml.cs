@@ -49,8 +49,8 @@ namespace DependencyPropertiesDemo
 
 		private void Button_Click(object sender, RoutedEventArgs e)
 		{
-            // Value throws InvalidOperationException if either picker is empty, so OK needs both
-            // dates set.
+            // OK needs both dates set; with either picker empty the dialog stays open.
+            if (!FromPicker.SelectedDate.HasValue || !ToPicker.SelectedDate.HasValue) return;
             presence.From = FromPicker.SelectedDate.Value;
             presence.To = ToPicker.SelectedDate.Value;
 
